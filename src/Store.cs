@@ -177,17 +177,13 @@ public class Store : MonoBehaviour
         UIManager.Instance.StartCoroutine(this.levelHide());
     }
 
-    /// <summary>
-    /// This wait checks shopComplete twice and never storeComplete, so it can start while the store
-    /// panel is still moving.
-    /// </summary>
     private IEnumerator levelHide()
     {
         do
         {
             yield return 1f;
         }
-        while (!UIManager.Instance.menuComplete || !UIManager.Instance.weaponComplete || !UIManager.Instance.setComplete || !UIManager.Instance.mapComplete || !UIManager.Instance.shopComplete || !UIManager.Instance.defneseComplete || !UIManager.Instance.shopComplete);
+        while (!UIManager.Instance.menuComplete || !UIManager.Instance.weaponComplete || !UIManager.Instance.setComplete || !UIManager.Instance.mapComplete || !UIManager.Instance.shopComplete || !UIManager.Instance.defneseComplete || !UIManager.Instance.storeComplete);
         UIManager.Instance.levelComplete = false;
         base.StartCoroutine(this.Move(LevelS.levelScript.levelObj, new Vector3(0, -450, 0)));
     }
@@ -400,7 +396,7 @@ public class Store : MonoBehaviour
 
     public void ShopBtnResponse()
     {
-        var action = BtnClick.btnName;
+        var action = BtnClick.btnname;
         if ("CoinsButton".Equals(action))
         {
             TapjoyAds.tapJoyAds.ShowOffer();
@@ -640,7 +636,7 @@ public class Store : MonoBehaviour
             if ((num2 > 0))
             {
                 wpStructManager2.setClips(wpStructManager2.clips + num2, false);
-                GameR.gameSoundRes.PlayBuyBullet();
+                GameSoundResR.gameSoundRes.PlayBuyBullet();
                 this.ShowWeapon(true);
             }
             this.UpdateStore();

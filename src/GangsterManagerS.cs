@@ -1,0 +1,7 @@
+/// <summary>
+/// The level chosen to play; -1 until one is chosen.
+/// </summary>
+public class GangsterManagerS
+{
+    public static int curSelectLevel = -1;
+}

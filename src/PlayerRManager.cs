@@ -1,0 +1,7 @@
+/// <summary>
+/// Holds the player's record.
+/// </summary>
+public class PlayerRManager
+{
+    public static PlayerR player = new PlayerR();
+}
