@@ -1,6 +1,4 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -46,12 +44,6 @@ public class Store : MonoBehaviour
     public UILabel smoothSpeedLabel;
     private int curSWp;
     public Transform selectWpBg;
-    private static Dictionary<string, int> me;
-    private static Dictionary<string, int> mf;
-
-    public Store()
-    {
-    }
 
     /// <summary>
     /// Sets the starting off-screen poses that the Move and Scale coroutines later compare against,
@@ -306,7 +298,7 @@ public class Store : MonoBehaviour
             timer += Time.deltaTime * 3f;
             obj.transform.localPosition = Vector3.Lerp(old, Pos, timer);
         }
-        while ((double)timer < 1);
+        while (timer < 1);
         //    更新UIManager的完成状态  
         if (obj == this.map)
         {
@@ -730,7 +722,7 @@ public class Store : MonoBehaviour
             {
                 UIManager.Instance.storeComplete = false;
                 base.StartCoroutine(this.Move(rightObj, new Vector3(0, -450, 0)));
-                base.StartCoroutine(this.Scale(this.topObj.gameObject, Vector3.zero));
+                base.StartCoroutine(this.Scale(this.topObj, Vector3.zero));
                 break;
             }
         }
@@ -751,7 +743,7 @@ public class Store : MonoBehaviour
                 this.storeObj.SetActive(true);
                 UIManager.Instance.storeComplete = false;
                 base.StartCoroutine(this.Move(rightObj, Vector3.zero));
-                base.StartCoroutine(this.Scale(this.topObj.gameObject, Vector3.one));
+                base.StartCoroutine(this.Scale(this.topObj, Vector3.one));
                 break;
             }
         }
@@ -830,7 +822,7 @@ public class Store : MonoBehaviour
             }
             for (int i = 0; (i < this.wps.Length); i = (i + 1))
             {
-                ((UILabel)this.wps[i].transform.FindChild("Label").GetComponent<UILabel>()).text = GameR.weaponManager.GetWeapon(i).name;
+                this.wps[i].transform.FindChild("Label").GetComponent<UILabel>().text = GameR.weaponManager.GetWeapon(i).name;
                 if (i == Store.storeScript.curSWp)
                 {
                     // Reparents the highlight under the selected slot so it follows that slot.

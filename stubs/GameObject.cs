@@ -20,8 +20,6 @@ namespace UnityEngine
 
         public Transform transform { get; private set; }
 
-        public GameObject gameObject => this;
-
         public bool activeSelf => this.active;
 
         public void SetActive(bool value)
