@@ -110,47 +110,46 @@ public class Store : MonoBehaviour
     /// </summary>
     public void DefenseBtnResponse()
     {
-        string str;
-        str = BtnClick.btnname;
-        if ((str == "Add"))
+        string action = BtnClick.btnname;
+        if ((action == "Add"))
         {
             this.medicalCount.text = string.Empty + (int.Parse(Store.storeScript.medicalCount.text) + 1);
             this.ShowDefense(true);
         }
-        else if ((str == "BuyM"))
+        else if ((action == "BuyM"))
         {
             PropR propR = GameR.propManager.getMedical();
             // Buys the chosen count at the unit price; a result of zero or less means nothing was
             // bought and no state changes.
-            int num = Shop.Buy(int.Parse(Store.storeScript.medicalCount.text), propR.price);
-            if ((num > 0))
+            int bought = Shop.Buy(int.Parse(Store.storeScript.medicalCount.text), propR.price);
+            if ((bought > 0))
             {
-                propR.setCount(propR.count + num, false);
+                propR.setCount(propR.count + bought, false);
                 this.ShowDefense(true);
                 this.UpdateStore();
             }
         }
-        else if ((str == "Reduce"))
+        else if ((action == "Reduce"))
         {
             // The count never goes below one through this button.
-            int num1 = int.Parse(Store.storeScript.medicalCount.text);
-            if ((num1 > 1))
+            int count = int.Parse(Store.storeScript.medicalCount.text);
+            if ((count > 1))
             {
-                this.medicalCount.text = string.Empty + (num1 - 1);
+                this.medicalCount.text = string.Empty + (count - 1);
                 this.ShowDefense(true);
             }
         }
         else
         {
-            if ((str != "Upgrade"))
+            if ((action != "Upgrade"))
             {
                 return;
             }
             // Cost is for the next level, e.g. at level 3 the price of level 4 is charged as one
             // item.
-            int num2 = NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.deflevel + 1);
-            int num3 = Shop.Buy(1, num2);
-            if ((num3 > 0))
+            int upgradePrice = NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.deflevel + 1);
+            int bought = Shop.Buy(1, upgradePrice);
+            if ((bought > 0))
             {
                 PlayerRManager.player.setDefLevel(PlayerRManager.player.deflevel + 1);
                 this.ShowDefense(true);
@@ -216,14 +215,14 @@ public class Store : MonoBehaviour
     {
         if (BtnClick.btnname.StartsWith("Map"))
         {
-            int num = int.Parse(BtnClick.btnname.Replace("Map", string.Empty));
-            GameR.mapManager.SetCurMapIndex(num);
+            int mapIndex = int.Parse(BtnClick.btnname.Replace("Map", string.Empty));
+            GameR.mapManager.SetCurMapIndex(mapIndex);
             LevelS.levelScript.ShowLevelS(true);
         }
         else if (BtnClick.btnname.StartsWith("Rank"))
         {
-            int num1 = int.Parse(BtnClick.btnname.Replace("Rank", string.Empty));
-            U3dCallAndroid.ShowLeaderboardsRequested(GameR.modeManager.getSniperModeLevel(num1 - 1), num1);
+            int slot = int.Parse(BtnClick.btnname.Replace("Rank", string.Empty));
+            U3dCallAndroid.ShowLeaderboardsRequested(GameR.modeManager.getSniperModeLevel(slot - 1), slot);
         }
     }
 
@@ -582,20 +581,20 @@ public class Store : MonoBehaviour
     {
         if (BtnClick.btnname.StartsWith("LW"))
         {
-            int num = int.Parse(BtnClick.btnname.Replace("LW", string.Empty));
+            int weaponNumber = int.Parse(BtnClick.btnname.Replace("LW", string.Empty));
             // Buttons are 1-based ("LW1" is index 0); curSWp indexes both the weapon manager and
             // the wps array.
-            this.curSWp = num - 1;
+            this.curSWp = weaponNumber - 1;
             Debug.Log(0);
             this.ShowWeapon(true);
         }
         else if (("UnlockButton".Equals(BtnClick.btnname)))
         {
-            WeaponR wpStructManager1 = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
-            int num = Shop.Buy(1, wpStructManager1.price);
-            if ((num > 0))
+            WeaponR weaponR = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
+            int bought = Shop.Buy(1, weaponR.price);
+            if ((bought > 0))
             {
-                wpStructManager1.setActive(true, false);
+                weaponR.setActive(true, false);
                 // A freshly unlocked weapon is equipped at once.
                 GameR.weaponManager.EquipeGun(Store.storeScript.curSWp);
                 this.ShowWeapon(true);
@@ -614,20 +613,20 @@ public class Store : MonoBehaviour
             {
                 return;
             }
-            WeaponR wpStructManager2 = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
+            WeaponR weaponR = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
             // Clips can only be bought for weapons already unlocked.
-            if ((!wpStructManager2.active))
+            if ((!weaponR.active))
             {
                 ShowMessage.msg.showMsg(GameStringR.cantBuyBullet);
                 return;
             }
-            int num1 = wpStructManager2.getClipPrice();
+            int unitPrice = weaponR.getClipPrice();
             // Clips are bought in packs of five, matching the price label in ShowWeapon that shows
             // five times the clip price.
-            int num2 = Shop.Buy(5, num1);
-            if ((num2 > 0))
+            int bought = Shop.Buy(5, unitPrice);
+            if ((bought > 0))
             {
-                wpStructManager2.setClips(wpStructManager2.clips + num2, false);
+                weaponR.setClips(weaponR.clips + bought, false);
                 GameSoundResR.gameSoundRes.PlayBuyBullet();
                 this.ShowWeapon(true);
             }
@@ -830,17 +829,17 @@ public class Store : MonoBehaviour
                     this.selectWpBg.localPosition = Vector3.zero;
                 }
             }
-            WeaponR wpStructManager = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
-            this.selectedWp.spriteName = wpStructManager.spriteName;
-            this.force.text = string.Empty + wpStructManager.attackPower;
-            this.frate.text = string.Empty + wpStructManager.FRATES;
-            this.reload.text = string.Empty + wpStructManager.RELOAD + "S";
-            this.clips.text = string.Empty + wpStructManager.clips;
-            this.capacity.text = string.Empty + wpStructManager.bulletsPerClip;
-            this.wpName.text = string.Empty + wpStructManager.name;
-            this.wpPrice.text = string.Empty + wpStructManager.price;
+            WeaponR weaponR = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
+            this.selectedWp.spriteName = weaponR.spriteName;
+            this.force.text = string.Empty + weaponR.attackPower;
+            this.frate.text = string.Empty + weaponR.FRATES;
+            this.reload.text = string.Empty + weaponR.RELOAD + "S";
+            this.clips.text = string.Empty + weaponR.clips;
+            this.capacity.text = string.Empty + weaponR.bulletsPerClip;
+            this.wpName.text = string.Empty + weaponR.name;
+            this.wpPrice.text = string.Empty + weaponR.price;
             // Shows the price of a five-clip pack.
-            this.clipPrice.text = string.Empty + 5 * wpStructManager.clipPrice;
+            this.clipPrice.text = string.Empty + 5 * weaponR.clipPrice;
             if (GameR.weaponManager.CheckCurGunEquiped(Store.storeScript.curSWp))
             {
                 this.equip.SetActive(true);
@@ -851,7 +850,7 @@ public class Store : MonoBehaviour
                 this.equip.SetActive(false);
                 this.equipBtn.SetActive(true);
             }
-            if (wpStructManager.active)
+            if (weaponR.active)
             {
                 this.wpPrice.transform.parent.gameObject.SetActive(false);
                 this.buyClips.SetActive(true);
