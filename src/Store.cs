@@ -111,29 +111,29 @@ public class Store : MonoBehaviour
     public void DefenseBtnResponse()
     {
         string action = BtnClick.btnname;
-        if ((action == "Add"))
+        if (action == "Add")
         {
             this.medicalCount.text = string.Empty + (int.Parse(Store.storeScript.medicalCount.text) + 1);
             this.ShowDefense(true);
         }
-        else if ((action == "BuyM"))
+        else if (action == "BuyM")
         {
             PropR propR = GameR.propManager.getMedical();
             // Buys the chosen count at the unit price; a result of zero or less means nothing was
             // bought and no state changes.
             int bought = Shop.Buy(int.Parse(Store.storeScript.medicalCount.text), propR.price);
-            if ((bought > 0))
+            if (bought > 0)
             {
                 propR.setCount(propR.count + bought, false);
                 this.ShowDefense(true);
                 this.UpdateStore();
             }
         }
-        else if ((action == "Reduce"))
+        else if (action == "Reduce")
         {
             // The count never goes below one through this button.
             int count = int.Parse(Store.storeScript.medicalCount.text);
-            if ((count > 1))
+            if (count > 1)
             {
                 this.medicalCount.text = string.Empty + (count - 1);
                 this.ShowDefense(true);
@@ -141,7 +141,7 @@ public class Store : MonoBehaviour
         }
         else
         {
-            if ((action != "Upgrade"))
+            if (action != "Upgrade")
             {
                 return;
             }
@@ -149,14 +149,13 @@ public class Store : MonoBehaviour
             // item.
             int upgradePrice = NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.deflevel + 1);
             int bought = Shop.Buy(1, upgradePrice);
-            if ((bought > 0))
+            if (bought > 0)
             {
                 PlayerRManager.player.setDefLevel(PlayerRManager.player.deflevel + 1);
                 this.ShowDefense(true);
                 this.UpdateStore();
             }
         }
-        return;
     }
 
     /// <summary>
@@ -420,13 +419,13 @@ public class Store : MonoBehaviour
                 ShowStore(true, GameState.WEAPON);
                 return true;
             case "Shop":
-                ShowStore(true, (GameState.SHOP));
+                ShowStore(true, GameState.SHOP);
                 return true;
             case "Defense":
                 ShowStore(true, GameState.DEFENSE);
                 return true;
             case "Set":
-                ShowStore(true, (GameState.SET));
+                ShowStore(true, GameState.SET);
                 return true;
             case "Play":
                 // The first press of Play opens level selection; only a press while in the LEVEL
@@ -588,11 +587,11 @@ public class Store : MonoBehaviour
             Debug.Log(0);
             this.ShowWeapon(true);
         }
-        else if (("UnlockButton".Equals(BtnClick.btnname)))
+        else if ("UnlockButton".Equals(BtnClick.btnname))
         {
             WeaponR weaponR = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
             int bought = Shop.Buy(1, weaponR.price);
-            if ((bought > 0))
+            if (bought > 0)
             {
                 weaponR.setActive(true, false);
                 // A freshly unlocked weapon is equipped at once.
@@ -601,7 +600,7 @@ public class Store : MonoBehaviour
             }
             this.UpdateStore();
         }
-        else if (("EquipButton".Equals(BtnClick.btnname)))
+        else if ("EquipButton".Equals(BtnClick.btnname))
         {
             GameR.weaponManager.EquipeGun(Store.storeScript.curSWp);
             this.ShowWeapon(true);
@@ -609,13 +608,13 @@ public class Store : MonoBehaviour
         }
         else
         {
-            if ((!("BuyClipsButton".Equals(BtnClick.btnname))))
+            if (!"BuyClipsButton".Equals(BtnClick.btnname))
             {
                 return;
             }
             WeaponR weaponR = GameR.weaponManager.GetWeapon(Store.storeScript.curSWp);
             // Clips can only be bought for weapons already unlocked.
-            if ((!weaponR.active))
+            if (!weaponR.active)
             {
                 ShowMessage.msg.showMsg(GameStringR.cantBuyBullet);
                 return;
@@ -624,7 +623,7 @@ public class Store : MonoBehaviour
             // Clips are bought in packs of five, matching the price label in ShowWeapon that shows
             // five times the clip price.
             int bought = Shop.Buy(5, unitPrice);
-            if ((bought > 0))
+            if (bought > 0)
             {
                 weaponR.setClips(weaponR.clips + bought, false);
                 GameSoundResR.gameSoundRes.PlayBuyBullet();
@@ -632,7 +631,6 @@ public class Store : MonoBehaviour
             }
             this.UpdateStore();
         }
-        return;
     }
 
     public GameObject topObj;
@@ -645,7 +643,7 @@ public class Store : MonoBehaviour
     /// </summary>
     public void ShowStore(bool bShow, GameState gameState)
     {
-        if ((!bShow))
+        if (!bShow)
         {
             if (this.weapon.activeSelf)
             {
@@ -667,7 +665,7 @@ public class Store : MonoBehaviour
             {
                 this.setHidePlay();
             }
-            if ((gameState == GameState.MENU))
+            if (gameState == GameState.MENU)
             {
                 this.storeHidePlay();
                 Menu.menuScript.ShowMenu(true);
@@ -701,7 +699,6 @@ public class Store : MonoBehaviour
             }
             this.storeShowPlay();
         }
-        return;
     }
 
     public void storeHidePlay()
@@ -717,7 +714,7 @@ public class Store : MonoBehaviour
         while (true)
         {
             yield return 1f;
-            if ((UIManager.Instance.menuComplete))
+            if (UIManager.Instance.menuComplete)
             {
                 UIManager.Instance.storeComplete = false;
                 base.StartCoroutine(this.Move(rightObj, new Vector3(0, -450, 0)));
@@ -737,7 +734,7 @@ public class Store : MonoBehaviour
         while (true)
         {
             yield return 1f;
-            if ((UIManager.Instance.menuComplete))
+            if (UIManager.Instance.menuComplete)
             {
                 this.storeObj.SetActive(true);
                 UIManager.Instance.storeComplete = false;
@@ -750,7 +747,7 @@ public class Store : MonoBehaviour
 
     public void ShowMap(bool bShow)
     {
-        if ((!bShow))
+        if (!bShow)
         {
             this.mapHidePlay();
         }
@@ -790,7 +787,7 @@ public class Store : MonoBehaviour
 
     public void ShowWeapon(bool bShow)
     {
-        if ((bShow))
+        if (bShow)
         {
             if (this.map.activeSelf)
             {
@@ -814,12 +811,12 @@ public class Store : MonoBehaviour
             }
             // The slide-in starts only when entering from another state, so refreshing the open
             // weapon tab after a purchase does not replay it.
-            if ((GameR.gameState != GameState.WEAPON))
+            if (GameR.gameState != GameState.WEAPON)
             {
                 this.weaponShowPlay();
                 GameR.SetGameState(GameState.WEAPON);
             }
-            for (int i = 0; (i < this.wps.Length); i = (i + 1))
+            for (int i = 0; i < this.wps.Length; i++)
             {
                 this.wps[i].transform.FindChild("Label").GetComponent<UILabel>().text = GameR.weaponManager.GetWeapon(i).name;
                 if (i == Store.storeScript.curSWp)
@@ -868,12 +865,11 @@ public class Store : MonoBehaviour
         {
             this.weaponHidePlay();
         }
-        return;
     }
 
     public void ShowShop(bool bShow)
     {
-        if ((bShow))
+        if (bShow)
         {
             if (this.weapon.activeSelf)
             {
@@ -895,7 +891,7 @@ public class Store : MonoBehaviour
             {
                 this.levelHidePlay();
             }
-            if ((GameR.gameState != GameState.SHOP))
+            if (GameR.gameState != GameState.SHOP)
             {
                 GameR.SetGameState(GameState.SHOP);
                 this.shopShowPlay();
@@ -906,12 +902,11 @@ public class Store : MonoBehaviour
         {
             this.shopHidePlay();
         }
-        return;
     }
 
     public void ShowDefense(bool bShow)
     {
-        if ((bShow))
+        if (bShow)
         {
             if (this.weapon.activeSelf)
             {
@@ -933,7 +928,7 @@ public class Store : MonoBehaviour
             {
                 this.levelHidePlay();
             }
-            if ((GameR.gameState != GameState.DEFENSE))
+            if (GameR.gameState != GameState.DEFENSE)
             {
                 GameR.SetGameState(GameState.DEFENSE);
                 this.defenseShowPlay();
@@ -947,12 +942,11 @@ public class Store : MonoBehaviour
         {
             this.defenseHidePlay();
         }
-        return;
     }
 
     public void ShowSet(bool bShow)
     {
-        if ((bShow))
+        if (bShow)
         {
             if (this.weapon.activeSelf)
             {
@@ -974,7 +968,7 @@ public class Store : MonoBehaviour
             {
                 this.levelHidePlay();
             }
-            if ((GameR.gameState != GameState.SET))
+            if (GameR.gameState != GameState.SET)
             {
                 GameR.SetGameState(GameState.SET);
                 this.setShowPlay();
